@@ -165,15 +165,12 @@ namespace Zoom
       VecPoint[2] = 0;
       VecPoint[3] = 1;
       double[] v = (double[])VecPoint.Clone();
+      double Summ;
+      for (int i = 0; i < 4; i++)
       {
-        double Summ;
-        int i = 0;
-        for (; i < 4; i++)
-        {
-          Summ = 0.0;
-          for (int j = 0; j < 4; j++) Summ += MatMain[i, j] * v[j];
-          VecPoint[i] = Summ;
-        }
+        Summ = 0.0;
+        for (int j = 0; j < 4; j++) Summ += MatMain[i, j] * v[j];
+        VecPoint[i] = Summ;
       }
       DrawPoint.X = (float)VecPoint[0];
       DrawPoint.Y = (float)VecPoint[1];
